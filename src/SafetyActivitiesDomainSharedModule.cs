@@ -47,12 +47,12 @@ namespace Zalvotia.Ics.SafetyActivities
                 {
                     container.UseFileSystem(fileSystem =>
                     {
-                        fileSystem.BasePath = GetFileBlobContainerBathPath();
+                        fileSystem.BasePath = GetFileBlobContainerBasePath();
                     });
                 });
             });
         }
-        private static string GetFileBlobContainerBathPath()
+        private static string GetFileBlobContainerBasePath()
         {
             // If no directory name comes back, the path is the relative "uploadfiles", which
             // resolves against the working directory.
