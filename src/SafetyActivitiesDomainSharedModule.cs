@@ -8,6 +8,7 @@ using Volo.Abp.Modularity;
 using Volo.Abp.Validation;
 using Volo.Abp.Validation.Localization;
 using Volo.Abp.VirtualFileSystem;
+using Zalvotia.Ics.SafetyActivities.Localization;
 
 namespace Zalvotia.Ics.SafetyActivities
 {
@@ -28,7 +29,7 @@ namespace Zalvotia.Ics.SafetyActivities
             Configure<AbpLocalizationOptions>(options =>
             {
                 options.Resources
-                    .Add<Zalvotia.Ics.SafetyActivities.Localization.SafetyActivitiesResource>("en")
+                    .Add<SafetyActivitiesResource>("en")
                     .AddBaseTypes(typeof(AbpValidationResource))
                     .AddVirtualJson("/Localization/SafetyActivities");
             });
@@ -37,7 +38,7 @@ namespace Zalvotia.Ics.SafetyActivities
             {
                 // Error codes prefixed "SafetyActivities:" are looked up in this module's
                 // resource.
-                options.MapCodeNamespace("SafetyActivities", typeof(Zalvotia.Ics.SafetyActivities.Localization.SafetyActivitiesResource));
+                options.MapCodeNamespace("SafetyActivities", typeof(SafetyActivitiesResource));
             });
             Configure<AbpBlobStoringOptions>(options =>
             {
